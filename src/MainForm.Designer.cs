@@ -287,7 +287,7 @@ namespace IR2BkupTool {
       this.lblRestoreDir.Name = "lblRestoreDir";
       this.lblRestoreDir.Size = new System.Drawing.Size(385, 30);
       this.lblRestoreDir.TabIndex = 0;
-      this.lblRestoreDir.Text = "IR2ンター２のシステム・フォルダー";
+      this.lblRestoreDir.Text = "IRセンター２のシステム・フォルダー";
       // 
       // tbpMigrate
       // 
