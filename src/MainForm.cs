@@ -134,7 +134,7 @@ namespace IR2BkupTool {
         lblMgrtNotOldIR.Text = "(" + ir1RootPath + ")";
         // Each link is given as a start and a length counted in characters of lklWeblinks.Text, so
         // those offsets have to move whenever the label text is edited.
-        lklWeblinks.Links.Add(2, 25, "https://vendor.example/product/hand/ircenter/ir1to2datatransfer.html");
+        lklWeblinks.Links.Add(1, 25, "https://vendor.example/product/hand/ircenter/ir1to2datatransfer.html");
         lklWeblinks.Links.Add(29, 24, "https://vendor.example/contact/support/");
         tbcMain.SelectedTab = tbpMigrateNote;
       }
