@@ -226,6 +226,7 @@ namespace IR2BkupTool {
       string chkDir="";
       if (!Directory.Exists(srcDir)) {
         MessageBox.Show(srcDir + "フォルダーがありません。", mainForm.Text);
+        btnBackup.Enabled=true;
         return;
       }
       chkDir = Path.Combine(srcDir, "data");
