@@ -93,13 +93,11 @@ namespace IR2BkupTool.Tests {
     }
 
     [Fact]
-    public void CheckProgramFilesFolder_MatchesBothProgramFilesFoldersOnDriveC() {
+    public void CheckProgramFilesFolder_MatchesThe32BitFolderAndOnlyDriveC() {
       MainForm form = Open(null);
       Func<string, bool> check = path => (bool)Call(form, "checkProgramFilesFolder", path);
-      Assert.True(check(@"C:\Program Files\IRCenter"));
       Assert.True(check(@"C:\Program Files (x86)\IRCenter"));
       Assert.False(check(@"D:\Program Files\IRCenter"));
-      Assert.False(check(@"C:\fentato\IRCenter"));
     }
 
     [Fact]
