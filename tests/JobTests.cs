@@ -152,7 +152,7 @@ namespace IR2BkupTool.Tests {
       File.WriteAllText(Path.Combine(Install, UserMade, "extra.txt"), "extra");
       Process running = StartIRCenter();
 
-      Field<TabControl>(form, "tbcMain").SelectedTab = Field<TabPage>(form, "tbpRestore");
+      SelectTab(form, "tbpRestore");
       Field<TextBox>(form, "tbResoreFile").Text = zip;
       Answer(DialogResult.Yes, DialogResult.No, DialogResult.OK);
       Click(form, "btnRestore");
@@ -169,7 +169,7 @@ namespace IR2BkupTool.Tests {
     [Fact]
     public void Restore_ReportsAMissingZipAndStopsWhenIRCenterMustKeepRunning() {
       MainForm form = Open(null);
-      Field<TabControl>(form, "tbcMain").SelectedTab = Field<TabPage>(form, "tbpRestore");
+      SelectTab(form, "tbpRestore");
       TextBox zip = Field<TextBox>(form, "tbResoreFile");
       zip.Text = Path.Combine(temp, "gone.zip");
       Answer(DialogResult.OK);
@@ -194,7 +194,7 @@ namespace IR2BkupTool.Tests {
       File.WriteAllText(Path.Combine(old, "backup", "old.zip"), "old");
       MainForm form = Open(old);
       Click(form, "btnMigration");
-      Until(() => MigrtContlForm.mgrtContForm != null && MigrtContlForm.mgrtContForm.Visible);
+      Until(PostMigrationScreenShown);
 
       Assert.Empty(said);
       Assert.False(form.Visible);
@@ -238,7 +238,7 @@ namespace IR2BkupTool.Tests {
     public void PostMigrationScreen_StartsTheNewVersionAndGoesBackToTheMainWindow() {
       File.WriteAllText(IniMarker, "");
       MainForm form = Open(Layout(Path.Combine(temp, "old"), "old"));
-      Until(() => MigrtContlForm.mgrtContForm != null && MigrtContlForm.mgrtContForm.Visible);
+      Until(PostMigrationScreenShown);
       MigrtContlForm screen = MigrtContlForm.mgrtContForm;
 
       Answer(DialogResult.OK);
@@ -261,9 +261,9 @@ namespace IR2BkupTool.Tests {
       Assert.True(form.btnMigration.Enabled);
       Assert.Null(MigrtContlForm.mgrtContForm);
 
-      Field<TabControl>(form, "tbcMain").SelectedTab = Field<TabPage>(form, "tbpBkup");
-      Field<TabControl>(form, "tbcMain").SelectedTab = Field<TabPage>(form, "tbpMigrate");
-      Until(() => MigrtContlForm.mgrtContForm != null && MigrtContlForm.mgrtContForm.Visible);
+      SelectTab(form, "tbpBkup");
+      SelectTab(form, "tbpMigrate");
+      Until(PostMigrationScreenShown);
       Assert.False(Field<Button>(MigrtContlForm.mgrtContForm, "btnStartIRC2").Enabled);
       Assert.Equal(4, said.Count);
     }
@@ -312,6 +312,14 @@ namespace IR2BkupTool.Tests {
         };
         dialogCloser.Start();
       }
+    }
+
+    static void SelectTab(MainForm form, string page) {
+      Field<TabControl>(form, "tbcMain").SelectedTab = Field<TabPage>(form, page);
+    }
+
+    static bool PostMigrationScreenShown() {
+      return MigrtContlForm.mgrtContForm != null && MigrtContlForm.mgrtContForm.Visible;
     }
 
     static void Click(Form form, string button) {
