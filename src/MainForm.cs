@@ -219,6 +219,9 @@ namespace IR2BkupTool {
     private void btnBackup_Click(object sender, EventArgs e) {
       // ファイルの存在確認
       destZipFilename = tbBkupDest.Text;
+      if (!Path.GetExtension(destZipFilename).Equals(".zip", StringComparison.OrdinalIgnoreCase)) {
+        destZipFilename += ".zip";
+      }
       srcDir = tbBkupSrc.Text;
       string notExistFolders = "";
       // From here on, every early return has to enable the button again.
@@ -488,6 +491,8 @@ namespace IR2BkupTool {
           File.Create(getBkupToolINIPath());
         }
         tmOpenPostMgrtFm.Enabled = true;
+      } else {
+        btnMigration.Enabled = true;
       }
       lblMgrtPrgNote.Visible=false;
       picbxMigrt.Visible=false;
@@ -543,11 +548,6 @@ namespace IR2BkupTool {
           FileSystem.CopyDirectory(userMadeFolder, bkUserMadeFolder, true); 
         }
         string destZipFile = zipFile;
-        // The comparison is case-sensitive, so "x.ZIP" becomes "x.ZIP.zip"; the earlier exists and
-        // delete check used the name without the added extension.
-        if (!Path.GetExtension(zipFile).Equals(".zip")) {
-          destZipFile += ".zip";
-        }
         bgwBackup.ReportProgress(50, "");
         // false leaves the base folder out of the archive, so the entries start with data\ and
         // html\, which is the layout restoreZip expects.
@@ -685,7 +685,7 @@ namespace IR2BkupTool {
             p.CloseMainWindow();
             p.WaitForExit(2000); // 2秒待つ
             p.Kill();  // 片付かない場合
-            // Kill does not wait, so HasExited can still be false just after it.
+            p.WaitForExit(2000);
             if (!p.HasExited) {
               MessageBox.Show("IRセンター２を停止できませんでした。", mainForm.Text);
               return ProcessFailed;

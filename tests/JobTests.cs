@@ -144,6 +144,23 @@ namespace IR2BkupTool.Tests {
     }
 
     [Fact]
+    public void Backup_ChecksAndWritesTheNameWithZipAdded() {
+      MainForm form = Open(null);
+      string name = Path.Combine(Install, "backup", "foo");
+      Field<TextBox>(form, "tbBkupDest").Text = name;
+      Answer(DialogResult.No, DialogResult.Yes, DialogResult.No);
+      Click(form, "btnBackup");
+      Until(() => Field<Button>(form, "btnBackup").Enabled);
+      File.WriteAllText(name + ".zip", "old");
+      Click(form, "btnBackup");
+      Until(() => Field<Button>(form, "btnBackup").Enabled && said.Count == 3);
+      Assert.Equal("ファイルがすでにありますが、\r\n上書きしてよいですか？", said[1]);
+      Assert.Equal("バックアップ・ファイルができました。\r\nプログラムを終了しますか？", said[2]);
+      Assert.Equal(new[] { "data/IrRemo.mdb", "html/Techno/template/3.ユーザ作成/t1.txt" }, Entries(name + ".zip"));
+      Assert.False(File.Exists(name));
+    }
+
+    [Fact]
     public void Restore_StopsIRCenterBringsTheDataBackAndStartsItAgain() {
       MainForm form = Open(null);
       string zip = Path.Combine(temp, "bkup.zip");
@@ -221,11 +238,11 @@ namespace IR2BkupTool.Tests {
       Assert.Equal("移行元・フォルダー：" + Path.Combine(old, "data") + "がありません。", said.Last());
       Assert.False(File.Exists(IniMarker));
       Assert.True(form.Visible);
+      Assert.True(form.btnMigration.Enabled);
 
       File.WriteAllText(IniMarker, "");
       Layout(old, "old");
       Directory.CreateDirectory(Path.Combine(old, "backup"));
-      form.btnMigration.Enabled = true;
       Answer(DialogResult.No);
       Click(form, "btnMigration");
       Assert.Equal("すでに、移行ツールで移行しています。\r\n再度移行を実行しますか？", said.Last());
