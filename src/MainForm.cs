@@ -547,11 +547,10 @@ namespace IR2BkupTool {
           string bkUserMadeFolder = Path.Combine(backupFolder, @"html\Techno\template\3.ユーザ作成");
           FileSystem.CopyDirectory(userMadeFolder, bkUserMadeFolder, true); 
         }
-        string destZipFile = zipFile;
         bgwBackup.ReportProgress(50, "");
         // false leaves the base folder out of the archive, so the entries start with data\ and
         // html\, which is the layout restoreZip expects.
-        ZipFile.CreateFromDirectory(backupFolder, destZipFile, CompressionLevel.Optimal, false);
+        ZipFile.CreateFromDirectory(backupFolder, zipFile, CompressionLevel.Optimal, false);
         success=true;
         bgwBackup.ReportProgress(90, "");
       } catch (Exception ex) {
