@@ -486,9 +486,8 @@ namespace IR2BkupTool {
     private void bgwMgrt_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
       if (procResultFg == true) {
         if (!File.Exists(getBkupToolINIPath())) {
-          // File.Create returns an open stream that is not disposed here; only the file's
-          // existence is used as the marker.
-          File.Create(getBkupToolINIPath());
+          // Only the file's existence is used as the marker, so its stream is closed at once.
+          File.Create(getBkupToolINIPath()).Close();
         }
         tmOpenPostMgrtFm.Enabled = true;
       } else {
@@ -582,9 +581,12 @@ namespace IR2BkupTool {
       string  userMadeFolder="";
       try{
         bgwRestore.ReportProgress(0,"");
-        // ExtractToDirectory throws when an entry already exists, so a second restore in the same
-        // minute fails unless the earlier folder is gone.
+        // ExtractToDirectory throws when an entry already exists, so a folder that a failed restore
+        // left in the same minute is removed first.
         tmpFolder = Path.Combine(destDir, @"tmp\restore" + System.DateTime.Now.ToString("MMddHHmm"));
+        if (Directory.Exists(tmpFolder)) {
+          Directory.Delete(tmpFolder, true);
+        }
         ZipFile.ExtractToDirectory(zipFile, tmpFolder);
         bgwRestore.ReportProgress(40,"");
         dataFolder = Path.Combine(destDir, "data");
@@ -680,17 +682,17 @@ namespace IR2BkupTool {
         foreach (System.Diagnostics.Process p in allProc) {
           try {
             // Each process gets a chance to close its own window for two seconds before Kill; Kill
-            // on a process that has already exited throws, and the empty catch absorbs that.
+            // on a process that has already exited throws, and the check below still sees it ended.
             p.CloseMainWindow();
             p.WaitForExit(2000); // 2秒待つ
             p.Kill();  // 片付かない場合
             p.WaitForExit(2000);
-            if (!p.HasExited) {
-              MessageBox.Show("IRセンター２を停止できませんでした。", mainForm.Text);
-              return ProcessFailed;
-            }
       
           } catch {
+          }
+          if (!p.HasExited) {
+            MessageBox.Show("IRセンター２を停止できませんでした。", mainForm.Text);
+            return ProcessFailed;
           }
         }
       } else {
