@@ -91,7 +91,9 @@ namespace IR2BkupTool
 
 				Process.Start(p);
 				// On a successful start this tool quits at once, so the uninstaller runs without
-				// it; the failure prompt appears only when Process.Start throws.
+				// it; the failure prompt appears only when Process.Start throws. As in btnExitApp_Click,
+				// the quit is marked so FormClosed does not re-show the main form.
+				this.bAppExit = true;
 				Application.Exit();
 			}
 			catch ( Exception )
